@@ -1,0 +1,47 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+    /// <summary>
+    /// This class implements the Bridge Pattern
+    /// </summary>
+    public class FundBridge : IReportProcess
+    {
+        private DataLib dataLibrary = null;
+
+        public FundBridge(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+        }
+
+        #region IReportProcess Members
+
+        /// <summary>
+        /// This method process the data right from the business logic level and return it back to the reporting agent
+        /// </summary>
+        public DataMembers ProcessData(ProcessParameters parameters)
+        {
+            FundBL fund = null;
+
+            try
+            {
+                fund = new FundBL(dataLibrary);
+                return fund.ProcessData(parameters);
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                fund = null;
+            }
+        }
+
+        #endregion
+
+    }
+}

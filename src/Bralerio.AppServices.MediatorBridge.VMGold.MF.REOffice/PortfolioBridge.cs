@@ -1,0 +1,43 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+    /// <summary>
+    /// This class implements the Bridge Pattern
+    /// </summary>
+    public class PortfolioBridge : IReportProcess
+    {
+        private DataLib dataLibrary = null;
+        public PortfolioBridge(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+        }
+        #region IReportProcess Members
+
+        /// <summary>
+        /// This method process the data right from the business logic level and return it back to the reporting agent
+        /// </summary>
+        public DataMembers ProcessData(ProcessParameters parameters)
+        {
+            PortfolioBL portfolioBL = null;
+
+            try
+            {
+                portfolioBL = new PortfolioBL(dataLibrary);
+                return portfolioBL.ProcessData(parameters);
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                portfolioBL = null;
+            }
+        }
+
+        #endregion
+    }
+}

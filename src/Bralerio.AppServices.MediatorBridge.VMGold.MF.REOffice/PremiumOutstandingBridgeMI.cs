@@ -1,0 +1,92 @@
+using System;
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+using Bralerio.AppServices.Exception;
+
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+    public class PremiumOutstandingBridgeMI : IReportProcess
+    {
+        private DataLib dataLibrary = null;
+
+        private PremiumOutstandingBLMI premiumOutBL = null;
+
+        public PremiumOutstandingBridgeMI()
+        {
+        }
+
+        public PremiumOutstandingBridgeMI(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+        }
+
+
+
+        #region IReportProcess Members
+
+        /// <summary>
+        /// This method process the data right from the business logic level and return it back to the reporting agent
+        /// </summary>
+        public DataMembers ProcessData(ProcessParameters parameters)
+        {
+            try
+            {
+                //Create business logic instance for PremiumOutstanding
+                this.CreateBLInstance();
+
+                //Process data of PremiumOutstanding and return data member
+                return premiumOutBL.ProcessData(parameters);
+
+            }
+
+            catch (Bralerio.AppServices.Exception.Exception custException)
+            {
+                throw custException;
+            }
+
+            catch (System.Exception sysException)
+            {
+                throw new Bralerio.AppServices.Exception.Exception("SYSTEM EXCEPTION occured in Bralerio.AppServices.MediatorBridge.VMGold.MI.PremiumDueBridge.ProcessData() " + sysException.Message, sysException);
+            }
+        }
+        #endregion
+
+        #region User define methods
+
+        /// <summary>
+        /// Create business logic instance for PremiumOutstanding
+        /// </summary>
+        private void CreateBLInstance()
+        {
+
+            try
+            {
+
+                if (premiumOutBL == null)
+                {
+
+                    premiumOutBL = new PremiumOutstandingBLMI(this.dataLibrary);
+
+
+                }
+
+
+            }
+            catch (Bralerio.AppServices.Exception.Exception custException)
+            {
+                throw custException;
+            }
+
+            catch (System.Exception sysException)
+            {
+                throw new Bralerio.AppServices.Exception.Exception("SYSTEM exception occured in Bralerio.AppServices.MediatorLayer.VMGold.MI.premiumOutBL .CreateBLInstance() " + sysException.Message, sysException);
+            }
+
+
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,46 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+    /// <summary>
+    /// This class implements the Bridge Pattern
+    /// </summary>
+    public class RDInstallmentDueBridge : IReportProcess
+    {
+
+        private DataLib dataLibrary = null;
+        public RDInstallmentDueBridge(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+        }
+        #region IReportProcess Members
+
+        /// <summary>
+        /// This method process the data right from the business logic level and return it back to the reporting agent
+        /// </summary>
+        public DataMembers ProcessData(ProcessParameters parameters)
+        {
+            RDInstallmentDueBL rdInstallmentDueBL;
+
+            try
+            {
+                rdInstallmentDueBL = new RDInstallmentDueBL(dataLibrary);
+                return rdInstallmentDueBL.ProcessData(parameters);
+
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                rdInstallmentDueBL = null;
+            }
+        }
+
+
+        #endregion
+    }
+}

@@ -1,0 +1,44 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+    /// <summary>
+    /// This class implements the Bridge Pattern
+    /// </summary>
+    public class ServiceCommStatementBridge : IReportProcess
+    {
+        private DataLib dataLibrary = null;
+
+        public ServiceCommStatementBridge(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+        }
+        #region IReportProcess Members
+
+        /// <summary>
+        /// This method process the data right from the business logic level and return it back to the reporting agent
+        /// </summary>
+        public DataMembers ProcessData(ProcessParameters parameters)
+        {
+            ServiceCommStatementBL servCommStmtBL = null;
+
+            try
+            {
+                servCommStmtBL = new ServiceCommStatementBL(dataLibrary);
+                return servCommStmtBL.ProcessData(parameters);
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                servCommStmtBL = null;
+            }
+        }
+        #endregion
+
+    }
+}
