@@ -21,11 +21,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            General.ServiceCommInvoiceBL bl = null;
+            ServiceCommInvoiceBL bl = null;
 
             try
             {
-                bl = new General.ServiceCommInvoiceBL(this.dataLibrary);
+                bl = new ServiceCommInvoiceBL(this.dataLibrary);
                 return bl.ProcessData(parameters);
             }
             catch
