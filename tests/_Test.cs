@@ -12,7 +12,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public _Test()
         {
-            configFilePath = @"D:\BraleRioDotNetWork\BranchVersions\MFEnterPriseOnline\VMGold\VMGMF\GUI\Web\MFEnterprise";
+            configFilePath = Firm.Folder;
             dbSourceKey = "VMGSys"; 
             dataLib = new DataLib(dbSourceKey, configFilePath);
             dataLib.DBInUse = "FM00001";
@@ -28,7 +28,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             pp.Add(new ProcessParameter("ProcMont", "01/Dec/2010"));
             pp.Add(new ProcessParameter("TempCustomer", null));
             ServiceCommInvoiceBridge obj = new ServiceCommInvoiceBridge(dataLib);
-            obj.ProcessData(pp);
+            DataMembers dataMembers = obj.ProcessData(pp);
+
+            // only Asha Rao pays a service fee: 900 units x 12.5 + 180 units x 21 at the month's end, 1.2% a year
+            Assert.That(dataMembers.Tables["ServiceCommInvoice"].Rows.Count, Is.EqualTo(1));
+            Assert.That(dataMembers.Tables["ServiceCommInvoice"].Rows[0]["AUM"], Is.EqualTo(15030.0));
+            Assert.That(dataMembers.Tables["ServiceCommInvoice"].Rows[0]["Fee"], Is.EqualTo(15.03));
 
         }
     }
