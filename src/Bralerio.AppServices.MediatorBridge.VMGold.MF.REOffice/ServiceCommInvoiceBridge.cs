@@ -1,6 +1,7 @@
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF.General;
 
 namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 {
