@@ -19,7 +19,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         {
             return dataLibrary.ExecuteQuery("AUM", @"SELECT s.FundName, s.SchemeName, ROUND(SUM(h.Units), 4) AS Units, n.NAV, ROUND(SUM(h.Units) * n.NAV, 2) AS AUM
                 FROM Holding h JOIN Scheme s ON s.SchemeCode = h.SchemeCode LEFT JOIN NAVSpan n ON n.SchemeCode = h.SchemeCode AND @AsOnDate >= n.NAVDate AND @AsOnDate < n.NextDate
-                WHERE @AsOnDate >= h.FromDate AND @AsOnDate < h.NextDate GROUP BY s.SchemeCode HAVING SUM(h.Units) > 0 ORDER BY s.FundName, s.SchemeName", parameters);
+                WHERE @AsOnDate >= h.FromDate AND @AsOnDate < h.NextDate GROUP BY s.SchemeCode HAVING ROUND(SUM(h.Units), 4) > 0 ORDER BY s.FundName, s.SchemeName", parameters);
         }
     }
 }

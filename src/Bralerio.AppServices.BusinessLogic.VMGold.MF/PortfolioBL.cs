@@ -17,9 +17,9 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            return dataLibrary.ExecuteQuery("Portfolio", @"SELECT h.FolioNo, s.SchemeName, h.Units, ROUND(h.Invested, 2) AS Invested, n.NAV, ROUND(h.Units * n.NAV, 2) AS Value, ROUND(h.Units * n.NAV - h.Invested, 2) AS Gain
+            return dataLibrary.ExecuteQuery("Portfolio", @"SELECT h.FolioNo, s.SchemeName, ROUND(h.Units, 4) AS Units, ROUND(h.Invested, 2) AS Invested, n.NAV, ROUND(h.Units * n.NAV, 2) AS Value, ROUND(h.Units * n.NAV - h.Invested, 2) AS Gain
                 FROM Holding h JOIN Scheme s ON s.SchemeCode = h.SchemeCode LEFT JOIN NAVSpan n ON n.SchemeCode = h.SchemeCode AND @AsOnDate >= n.NAVDate AND @AsOnDate < n.NextDate
-                WHERE h.ClientCode = @ClientCode AND @AsOnDate >= h.FromDate AND @AsOnDate < h.NextDate AND h.Units > 0 ORDER BY h.FolioNo, s.SchemeName", parameters);
+                WHERE h.ClientCode = @ClientCode AND @AsOnDate >= h.FromDate AND @AsOnDate < h.NextDate AND ROUND(h.Units, 4) > 0 ORDER BY h.FolioNo, s.SchemeName", parameters);
         }
     }
 }

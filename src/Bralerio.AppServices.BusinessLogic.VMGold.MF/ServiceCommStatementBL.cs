@@ -21,7 +21,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
                 SELECT b.BrokerName, COUNT(DISTINCT h.ClientCode) AS Clients, ROUND(SUM(h.Units * n.NAV), 2) AS AUM, ROUND(SUM(h.Units * n.NAV * c.ServiceFeeRate / 1200), 2) AS Fee
                 FROM m JOIN Holding h ON m.D >= h.FromDate AND m.D < h.NextDate JOIN NAVSpan n ON n.SchemeCode = h.SchemeCode AND m.D >= n.NAVDate AND m.D < n.NextDate
                 JOIN Client c ON c.ClientCode = h.ClientCode JOIN Broker b ON b.BrokerCode = h.BrokerCode
-                WHERE c.ServiceFeeRate > 0 AND h.Units > 0 GROUP BY b.BrokerCode ORDER BY b.BrokerName", parameters);
+                WHERE c.ServiceFeeRate > 0 AND ROUND(h.Units, 4) > 0 GROUP BY b.BrokerCode ORDER BY b.BrokerName", parameters);
         }
     }
 }

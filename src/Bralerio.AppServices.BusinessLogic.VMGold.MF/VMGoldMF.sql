@@ -18,9 +18,9 @@ CREATE VIEW Tran AS SELECT t.*, CASE WHEN t.TranType IN ('PUR', 'SIP', 'SWI', 'S
   f.ClientCode, f.BrokerCode, c.ClientName, s.SchemeName, s.FundName, s.UpfrontRate
 FROM MFTransaction t LEFT JOIN Folio f ON f.FolioNo = t.FolioNo LEFT JOIN Client c ON c.ClientCode = f.ClientCode LEFT JOIN Scheme s ON s.SchemeCode = t.SchemeCode;
 
--- units held and invested by a folio in a scheme from FromDate until the day before NextDate
+-- units held and amount invested by a folio in a scheme from FromDate until the day before NextDate
 CREATE VIEW Holding AS SELECT FolioNo, SchemeCode, ClientCode, BrokerCode, TranDate AS FromDate, LEAD(TranDate, 1, '9999-12-31') OVER w AS NextDate,
-  ROUND(SUM(SUM(Sign * Units)) OVER w, 4) AS Units, SUM(SUM(Sign * Amount)) OVER w AS Invested
+  SUM(SUM(Sign * Units)) OVER w AS Units, SUM(SUM(Sign * Amount)) OVER w AS Invested
 FROM Tran WHERE Status = 'OK' GROUP BY FolioNo, SchemeCode, TranDate WINDOW w AS (PARTITION BY FolioNo, SchemeCode ORDER BY TranDate);
 
 -- a scheme's NAV from NAVDate until the day before NextDate

@@ -21,7 +21,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF.General
                 SELECT c.ClientCode, c.ClientName, c.Address, ROUND(SUM(h.Units * n.NAV), 2) AS AUM, c.ServiceFeeRate, ROUND(SUM(h.Units * n.NAV) * c.ServiceFeeRate / 1200, 2) AS Fee
                 FROM m JOIN Holding h ON m.D >= h.FromDate AND m.D < h.NextDate JOIN NAVSpan n ON n.SchemeCode = h.SchemeCode AND m.D >= n.NAVDate AND m.D < n.NextDate
                 JOIN Client c ON c.ClientCode = h.ClientCode WHERE c.ServiceFeeRate > 0 AND (@TempCustomer IS NULL OR c.ClientCode = @TempCustomer)
-                GROUP BY c.ClientCode HAVING SUM(h.Units * n.NAV) > 0 ORDER BY c.ClientCode", parameters);
+                GROUP BY c.ClientCode HAVING ROUND(SUM(h.Units * n.NAV), 2) > 0 ORDER BY c.ClientCode", parameters);
         }
     }
 }
