@@ -129,6 +129,8 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.Tests
             Assert.That(Run(new LapsePolicyBridgeMI(DataLib), "AsOnDate", "09/Aug/2010"), Has.Length.EqualTo(1));
             Assert.That(Run(new LapsePolicyBridgeMI(DataLib), "AsOnDate", "10/Aug/2010"), Is.EqualTo(new[] {
                 "LapsePolicyStatement: PolicyNo|ClientName|Company|PlanName|Premium|UnpaidSince|UnpaidDues", "L1|Asha Rao|LIC|Jeevan Anand|6000|2010-07-10|1" }));
+            Assert.That(Run(new LapsePolicyBridgeMI(DataLib), "AsOnDate", Dec31), Is.EqualTo(new[] {
+                "LapsePolicyStatement: PolicyNo|ClientName|Company|PlanName|Premium|UnpaidSince|UnpaidDues", "L1|Asha Rao|LIC|Jeevan Anand|6000|2010-07-10|1" }));
         }
 
         [Test]
@@ -174,6 +176,8 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.Tests
         {
             Assert.That(Run(new PremiumOutstandingBridgeMI(DataLib), "AsOnDate", Dec31), Is.EqualTo(new[] {
                 "PremiumOutstanding: PolicyNo|ClientName|Company|DueDate|Premium", "L1|Asha Rao|LIC|2010-07-10|6000" }));
+            Assert.That(Run(new PremiumOutstandingBridgeMI(DataLib), "AsOnDate", "15/Nov/2010"), Is.EqualTo(new[] {
+                "PremiumOutstanding: PolicyNo|ClientName|Company|DueDate|Premium", "L1|Asha Rao|LIC|2010-07-10|6000", "L2|Vikram Shah|HDFC Life|2010-11-15|1200" }));
         }
 
         [Test]
@@ -246,6 +250,8 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.Tests
         {
             Assert.That(Run(new SIPOutstandingBridge(DataLib), "AsOnDate", Dec31), Is.EqualTo(new[] {
                 "SIPOutstanding: PlanId|ClientName|SchemeName|DueDate|Amount", "P1|Asha Rao|Alpha Equity Fund|2010-10-05|1200" }));
+            Assert.That(Run(new SIPOutstandingBridge(DataLib), "AsOnDate", "05/Dec/2010"), Is.EqualTo(new[] {
+                "SIPOutstanding: PlanId|ClientName|SchemeName|DueDate|Amount", "P1|Asha Rao|Alpha Equity Fund|2010-10-05|1200", "P1|Asha Rao|Alpha Equity Fund|2010-12-05|1200" }));
         }
 
         [Test]

@@ -28,6 +28,8 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             Assert.That(Run(new SIPReconciliationBridge(DataLib), "AsOnDate", "31/Dec/2010"), Is.EqualTo(new[] {
                 "SIPReconciliation: PlanId|ClientName|SchemeName|Due|Received|Missed", "P1|Asha Rao|Alpha Equity Fund|3|2|1" }));
+            Assert.That(Run(new SIPReconciliationBridge(DataLib), "AsOnDate", "05/Dec/2010"), Is.EqualTo(new[] {
+                "SIPReconciliation: PlanId|ClientName|SchemeName|Due|Received|Missed", "P1|Asha Rao|Alpha Equity Fund|3|1|2" }));
         }
 
         [Test]

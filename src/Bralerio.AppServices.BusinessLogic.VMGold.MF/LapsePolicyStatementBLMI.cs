@@ -18,7 +18,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public DataMembers ProcessData(ProcessParameters parameters)
         {
             return dataLibrary.ExecuteQuery("LapsePolicyStatement", @"SELECT p.PolicyNo, c.ClientName, p.Company, p.PlanName, p.Premium, u.UnpaidSince, u.UnpaidDues
-                FROM (SELECT PolicyNo, MIN(DueDate) AS UnpaidSince, COUNT(*) AS UnpaidDues FROM LifePremium WHERE DueDate <= @AsOnDate AND PaidOn IS NULL GROUP BY PolicyNo) u
+                FROM (SELECT PolicyNo, MIN(DueDate) AS UnpaidSince, COUNT(*) AS UnpaidDues FROM LifePremium WHERE DueDate <= @AsOnDate AND (PaidOn IS NULL OR PaidOn > @AsOnDate) GROUP BY PolicyNo) u
                 JOIN Policy p ON p.PolicyNo = u.PolicyNo LEFT JOIN Client c ON c.ClientCode = p.ClientCode
                 WHERE date(u.UnpaidSince, '+30 days') < @AsOnDate ORDER BY p.PolicyNo", parameters);
         }

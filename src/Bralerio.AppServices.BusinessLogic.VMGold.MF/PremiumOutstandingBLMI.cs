@@ -4,7 +4,7 @@ using Bralerio.Shared.DataAccess;
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
     /// <summary>
-    /// Life premiums due on or before AsOnDate and unpaid
+    /// Life premiums due on or before AsOnDate and unpaid by then
     /// </summary>
     public class PremiumOutstandingBLMI
     {
@@ -19,7 +19,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         {
             return dataLibrary.ExecuteQuery("PremiumOutstanding", @"SELECT l.PolicyNo, c.ClientName, p.Company, l.DueDate, p.Premium
                 FROM LifePremium l JOIN Policy p ON p.PolicyNo = l.PolicyNo LEFT JOIN Client c ON c.ClientCode = p.ClientCode
-                WHERE l.DueDate <= @AsOnDate AND l.PaidOn IS NULL ORDER BY l.DueDate, l.PolicyNo", parameters);
+                WHERE l.DueDate <= @AsOnDate AND (l.PaidOn IS NULL OR l.PaidOn > @AsOnDate) ORDER BY l.DueDate, l.PolicyNo", parameters);
         }
     }
 }

@@ -4,7 +4,7 @@ using Bralerio.Shared.DataAccess;
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
     /// <summary>
-    /// SIP instalments due on or before AsOnDate and not received
+    /// SIP instalments due on or before AsOnDate and not received by then
     /// </summary>
     public class SIPOutstandingBL
     {
@@ -18,7 +18,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public DataMembers ProcessData(ProcessParameters parameters)
         {
             return dataLibrary.ExecuteQuery("SIPOutstanding", @"SELECT p.PlanId, p.ClientName, p.SchemeName, i.DueDate, p.Amount FROM SIPInstalment i JOIN PlanDetail p ON p.PlanId = i.PlanId
-                WHERE i.DueDate <= @AsOnDate AND i.ReceivedOn IS NULL ORDER BY i.DueDate, p.PlanId", parameters);
+                WHERE i.DueDate <= @AsOnDate AND (i.ReceivedOn IS NULL OR i.ReceivedOn > @AsOnDate) ORDER BY i.DueDate, p.PlanId", parameters);
         }
     }
 }

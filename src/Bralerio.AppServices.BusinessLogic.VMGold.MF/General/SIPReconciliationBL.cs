@@ -17,7 +17,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF.General
 
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            return dataLibrary.ExecuteQuery("SIPReconciliation", @"SELECT p.PlanId, p.ClientName, p.SchemeName, COUNT(i.DueDate) AS Due, COUNT(i.ReceivedOn) AS Received, COUNT(i.DueDate) - COUNT(i.ReceivedOn) AS Missed
+            return dataLibrary.ExecuteQuery("SIPReconciliation", @"SELECT p.PlanId, p.ClientName, p.SchemeName, COUNT(i.DueDate) AS Due, COUNT(CASE WHEN i.ReceivedOn <= @AsOnDate THEN 1 END) AS Received, COUNT(i.DueDate) - COUNT(CASE WHEN i.ReceivedOn <= @AsOnDate THEN 1 END) AS Missed
                 FROM PlanDetail p LEFT JOIN SIPInstalment i ON i.PlanId = p.PlanId AND i.DueDate <= @AsOnDate
                 WHERE p.PlanType = 'SIP' AND p.StartDate <= @AsOnDate GROUP BY p.PlanId ORDER BY p.PlanId", parameters);
         }
