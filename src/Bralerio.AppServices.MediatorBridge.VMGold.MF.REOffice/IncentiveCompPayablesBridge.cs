@@ -21,12 +21,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// </summary>
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            IncentiveCompPayablesBL inscompPayablebl;
+            IncentiveCompPayablesBL incentiveCompPayablesBL;
 
             try
             {
-                inscompPayablebl = new IncentiveCompPayablesBL(dataLibrary);
-                return inscompPayablebl.ProcessData(parameters);
+                incentiveCompPayablesBL = new IncentiveCompPayablesBL(dataLibrary);
+                return incentiveCompPayablesBL.ProcessData(parameters);
             }
             catch
             {
@@ -34,7 +34,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                inscompPayablebl = null;
+                incentiveCompPayablesBL = null;
             }
         }
 

@@ -23,12 +23,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// </summary>
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            IncentiveCompetitionsBL inscompbl = null;
+            IncentiveCompetitionsBL incentiveCompetitionsBL = null;
 
             try
             {
-                inscompbl = new IncentiveCompetitionsBL(dataLibrary);
-                return inscompbl.ProcessData(parameters);
+                incentiveCompetitionsBL = new IncentiveCompetitionsBL(dataLibrary);
+                return incentiveCompetitionsBL.ProcessData(parameters);
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                inscompbl = null;
+                incentiveCompetitionsBL = null;
             }
         }
 

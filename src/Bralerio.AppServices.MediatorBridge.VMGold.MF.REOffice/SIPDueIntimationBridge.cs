@@ -21,12 +21,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public DataMembers ProcessData(ProcessParameters parameters)
         {
-            SIPDueIntimationBL sipduebussiness = null;
+            SIPDueIntimationBL sipDueIntimationBL = null;
 
             try
             {
-                sipduebussiness = new SIPDueIntimationBL(dataLibrary);
-                return sipduebussiness.ProcessData(parameters);
+                sipDueIntimationBL = new SIPDueIntimationBL(dataLibrary);
+                return sipDueIntimationBL.ProcessData(parameters);
 
             }
             catch
@@ -35,7 +35,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
             finally
             {
-                sipduebussiness = null;
+                sipDueIntimationBL = null;
             }
         }
         #endregion
